@@ -29,7 +29,7 @@ public static class Program
                 });
             }
         }
-        // The game starts at time 0, with an interstitial readied by the ad SDK.
+        // The game starts at time 0, with an interstitial ready.
         Time.time = 0;
         Heyzap.HZInterstitialAd.Fetch();
         Handle(scene, "Start");

@@ -51,10 +51,10 @@ public class Gamemanager : MonoBehaviour {
     void Update()
     {
         // Checked every frame in this order, and the first inactive target decides. Only a missing
-        // destroy2 shows the win panel. This method only shows dialogs and never hides them.
+        // destroy2 shows the win panel. It never shows the lose dialog over the lose panel.
         if(!destroy1.activeInHierarchy)
         {
-            loseDilogue.SetActive(true);
+            loseDilogue.SetActive(!youlosepanel.activeInHierarchy);
         }
         else if(!destroy2.activeInHierarchy)
         {
@@ -62,20 +62,21 @@ public class Gamemanager : MonoBehaviour {
         }
         else if (!destroy3.activeInHierarchy)
         {
-            loseDilogue.SetActive(true);
+            loseDilogue.SetActive(!youlosepanel.activeInHierarchy);
         }
         else if (!destroy4.activeInHierarchy)
         {
-            loseDilogue.SetActive(true);
+            loseDilogue.SetActive(!youlosepanel.activeInHierarchy);
         }
         else if (!destroy5.activeInHierarchy)
         {
-            loseDilogue.SetActive(true);
+            loseDilogue.SetActive(!youlosepanel.activeInHierarchy);
         }
     }
     
     public void MainMenu()
     {
+        Time.timeScale = 1;
         // LoadScene takes effect at the end of the frame, so the ad check below still runs.
         SceneManager.LoadScene("MainMenu");
         if (HZIncentivizedAd.IsAvailable())

@@ -63,7 +63,7 @@ public class Tests
     [InlineData("destroy4 0.1", "0.1s loseDilogue shown")]
     [InlineData("destroy5 0.1", "0.1s loseDilogue shown")]
     [InlineData("RbersOK", "0.0s robersDilogue hidden\n0.0s Youwonpanel shown")]
-    [InlineData("destroy1 0.1 Traitorok", "0.1s loseDilogue hidden\n0.1s youlosepanel shown")]
+    [InlineData("destroy1 0.1 Traitorok 0.1", "0.1s loseDilogue hidden\n0.1s youlosepanel shown")]
     [InlineData("BecomeMafiaOK", "0.0s robersDilogue hidden\n0.0s ui shown")]
     [InlineData("MafialeaderOK", "0.0s robersDilogue hidden\n0.0s ui shown")]
     public void FirstMissingTargetOrDialogButtonShowsItsPanel(string lines, string written)
@@ -74,8 +74,8 @@ public class Tests
     [Fact]
     public void MainMenuLoadsTheSceneWithTheRewardedAdWhenReady()
     {
-        Saw("MainMenu", "0.0s scene MainMenu loaded\n0.0s Heyzap HZIncentivizedAd shown");
-        Saw("MainMenu", "HZIncentivizedAd shown\n0.0s scene MainMenu loaded");
+        Saw("Paused MainMenu", "0.0s scene MainMenu loaded\n0.0s Heyzap HZIncentivizedAd shown");
+        Saw("0.1 MainMenu", "HZIncentivizedAd shown\n0.1s scene MainMenu loaded");
     }
 
     [Fact]
