@@ -37,9 +37,9 @@ public class Explosion : MonoBehaviour {
         cam2.SetActive(true);
         firstpanel.SetActive(true);
         exploed[1].SetActive(true);
-        StartCoroutine(sceneload());
+        StartCoroutine(SwitchPanels());
     }
-    IEnumerator sceneload()
+    IEnumerator SwitchPanels()
     {
         yield return new WaitForSeconds(11f);
         firstpanel.SetActive(false);
